@@ -335,11 +335,11 @@ public class RandomCityGenerator : MonoBehaviour
             for(int r = 0; r < CityLayoutGrid[c].Length; CityLayoutString = CityLayoutString + CityLayoutGrid[c][r].ToString(), r++)  //Go through each Row
             {
                 //Check to see if this element is in a collum that is a street, if so add the streets vert
-                if( c == 0 || c == (3) || c == (6) || c == (9) || c == (12) || c == (15) )
+                if( c % 3 == 0 )
                 {
                     // A cell on a street column becomes an intersection when its row index is also
                     // a street line. Otherwise it is a vertical street.
-                    if(r == 0 || r == (3) || r == (6) || r == (9) || r == (12) || r == (15) )
+                    if(r % 3 == 0 )
                     {
                         CityLayoutGrid[c][r] = cityIntersection;
                         continue;
@@ -352,12 +352,12 @@ public class RandomCityGenerator : MonoBehaviour
                 }
 
                 //Check to see if this element is in a row that is a street, if so add the streets horz
-                if( r == 0 || r == (3) || r == (6) || r == (9) || r == (12) || r == (15) )
+                if( r % 3 == 0 )
                 { 
                     // This branch is reached only when c is not a street line, so this inner
                     // intersection test never succeeds. Every cell reaching here becomes a
                     // horizontal street.
-                    if(c == 0 || c == (3) || c == (6) || c == (9) || c == (12) || c == (15) )
+                    if(c % 3 == 0 )
                     {
                         CityLayoutGrid[c][r] = cityIntersection;
                         continue;
@@ -652,7 +652,7 @@ public class RandomCityGenerator : MonoBehaviour
 
 
     //This function generates the intersection for the random city 
-    private void GenerateCityIntersection(GameObject[] goPrefabList, int rowNum, int collumNum)
+    private void GenerateCityIntersection(GameObject[] goPrefabList, int collumNum, int rowNum)
     {
         //Adjust the rows and collums by half to get the true row and collums
         rowNum = rowNum - (Rows / 2);
@@ -665,7 +665,7 @@ public class RandomCityGenerator : MonoBehaviour
 		// Positions are subtracted from the root, so higher indices land at lower X and Z. Both
 		// axes are spaced by CityScale.x, which keeps spacing in step with piece size. Y is always
 		// 0.
-		newCreatePos = new Vector3(cityTransform.position.x - ((float)rowNum * CityScale.x), 0, cityTransform.position.z - ((float)collumNum * CityScale.x));
+		newCreatePos = new Vector3(cityTransform.position.x - ((float)collumNum * CityScale.x), 0, cityTransform.position.z - ((float)rowNum * CityScale.x));
 
 		//Create a random int
 		float gameObjectIndex = Random.Range(0, goPrefabList.Length - 1);
@@ -700,7 +700,7 @@ public class RandomCityGenerator : MonoBehaviour
 
     }//End GenerateCityIntersection()
 
-    private void GenerateCityStreetHorz(GameObject[] goPrefabList, int rowNum, int collumNum)
+    private void GenerateCityStreetHorz(GameObject[] goPrefabList, int collumNum, int rowNum)
     {
         //Adjust the rows and collums by half to get the true row and collums
         rowNum = rowNum - (Rows / 2);
@@ -716,7 +716,7 @@ public class RandomCityGenerator : MonoBehaviour
 
 		//Get where this object will be created
 		Vector3 newCreatePos;
-		newCreatePos = new Vector3(cityTransform.position.x - ((float)rowNum * CityScale.x), 0, cityTransform.position.z - ((float)collumNum * CityScale.x));
+		newCreatePos = new Vector3(cityTransform.position.x - ((float)collumNum * CityScale.x), 0, cityTransform.position.z - ((float)rowNum * CityScale.x));
 
 		//Create a random int
 		float gameObjectIndex = Random.Range(0, goPrefabList.Length - 1);
@@ -749,7 +749,7 @@ public class RandomCityGenerator : MonoBehaviour
 
     }//End GenerateCityStreetHorz()
 
-    private void GenerateCityStreetVert(GameObject[] goPrefabList, int rowNum, int collumNum)
+    private void GenerateCityStreetVert(GameObject[] goPrefabList, int collumNum, int rowNum)
     {
         //Adjust the rows and collums by half to get the true row and collums
         rowNum = rowNum - (Rows / 2);
@@ -765,7 +765,7 @@ public class RandomCityGenerator : MonoBehaviour
 
 		//Get where this object will be created
 		Vector3 newCreatePos;
-		newCreatePos = new Vector3(cityTransform.position.x - ((float)rowNum * CityScale.x), 0, cityTransform.position.z - ((float)collumNum * CityScale.x));
+		newCreatePos = new Vector3(cityTransform.position.x - ((float)collumNum * CityScale.x), 0, cityTransform.position.z - ((float)rowNum * CityScale.x));
 
 		//Create a random int
 		float gameObjectIndex = Random.Range(0, goPrefabList.Length - 1);
@@ -799,7 +799,7 @@ public class RandomCityGenerator : MonoBehaviour
     }//End GenerateCityStreetVert()
 
     //This function generates a random city block from the given prefabs
-    private void GenerateRandomCityBlock(GameObject[] goPrefabList, int rowNum, int collumNum)
+    private void GenerateRandomCityBlock(GameObject[] goPrefabList, int collumNum, int rowNum)
     {
 		//Adjust the rows and collums by half to get the true row and collums
 		rowNum = rowNum - (Rows / 2);
@@ -808,7 +808,7 @@ public class RandomCityGenerator : MonoBehaviour
         numberOfCityBlocksGenerated++;
 
         //Randomize the rotation of the city block
-        float gameObjectRotation = Random.Range(1, 4);
+        float gameObjectRotation = Random.Range(1, 5);
         float newRotValue = 0;
         float newFlipValue = 0;                         //Variable for if we want the platform flipped
 
@@ -851,7 +851,7 @@ public class RandomCityGenerator : MonoBehaviour
 
 		//Get where this object will be created
 		Vector3 newCreatePos;
-		newCreatePos = new Vector3(cityTransform.position.x - ((float)rowNum * CityScale.x), 0, cityTransform.position.z - ((float)collumNum * CityScale.x));
+		newCreatePos = new Vector3(cityTransform.position.x - ((float)collumNum * CityScale.x), 0, cityTransform.position.z - ((float)rowNum * CityScale.x));
 
 		//Create a random int
 		float gameObjectIndex = Random.Range(0, goPrefabList.Length - 1);

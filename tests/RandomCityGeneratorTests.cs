@@ -152,7 +152,7 @@ public class RandomCityGeneratorTests
     }
 
     [Fact]
-    public void LayoutHasStreetLinesOnlyAtEveryThirdIndexUpTo15()
+    public void LayoutHasStreetLinesAtEveryThirdIndex()
     {
         RandomCityGenerator city = Program.StartCity();
         city.Rows = 19;
@@ -160,10 +160,10 @@ public class RandomCityGeneratorTests
         city.GenerateRandomCity();
 
         string[] lines = city.CityLayoutString.Split('\n');
-        Assert.Equal("3113113113113113111", lines[0]);
-        Assert.Equal("3113113113113113111", lines[15]);
-        Assert.Equal("2002002002002002000", lines[1]);
-        Assert.Equal("2002002002002002000", lines[18]);
+        Assert.Equal("3113113113113113113", lines[0]);
+        Assert.Equal("3113113113113113113", lines[18]);
+        Assert.Equal("2002002002002002002", lines[1]);
+        Assert.Equal("2002002002002002002", lines[17]);
     }
 
     [Fact]
