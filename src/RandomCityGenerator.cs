@@ -665,7 +665,7 @@ public class RandomCityGenerator : MonoBehaviour
 		// Positions are subtracted from the root, so higher indices land at lower X and Z. Both
 		// axes are spaced by CityScale.x, which keeps spacing in step with piece size. Y is always
 		// 0.
-		newCreatePos = new Vector3(cityTransform.position.x - ((float)collumNum * CityScale.x), 0, cityTransform.position.z - ((float)rowNum * CityScale.x));
+		newCreatePos = new Vector3(cityTransform.position.x - (collumNum * CityScale.x), 0, cityTransform.position.z - (rowNum * CityScale.x));
 
 		//Create a random int
 		float gameObjectIndex = Random.Range(0, goPrefabList.Length - 1);
@@ -684,7 +684,7 @@ public class RandomCityGenerator : MonoBehaviour
 		}
 
 		//Generate a city block
-        GameObject newCityBlock = Instantiate(goPrefabList[actualGO], newCreatePos, Quaternion.identity) as GameObject;
+        GameObject newCityBlock = Instantiate(goPrefabList[actualGO], newCreatePos, Quaternion.identity);
 
 		//Set the new city blocks transfrom to the root transform
 		newCityBlock.transform.parent = cityTransform;
@@ -716,7 +716,7 @@ public class RandomCityGenerator : MonoBehaviour
 
 		//Get where this object will be created
 		Vector3 newCreatePos;
-		newCreatePos = new Vector3(cityTransform.position.x - ((float)collumNum * CityScale.x), 0, cityTransform.position.z - ((float)rowNum * CityScale.x));
+		newCreatePos = new Vector3(cityTransform.position.x - (collumNum * CityScale.x), 0, cityTransform.position.z - (rowNum * CityScale.x));
 
 		//Create a random int
 		float gameObjectIndex = Random.Range(0, goPrefabList.Length - 1);
@@ -733,7 +733,7 @@ public class RandomCityGenerator : MonoBehaviour
 		}
 
 		//Generate a city block
-		GameObject newCityBlock = Instantiate(goPrefabList[actualGO], newCreatePos, newCreateRot) as GameObject;
+		GameObject newCityBlock = Instantiate(goPrefabList[actualGO], newCreatePos, newCreateRot);
 
 		//Set the new city blocks transfrom to the root transform
 		newCityBlock.transform.parent = cityTransform;
@@ -765,7 +765,7 @@ public class RandomCityGenerator : MonoBehaviour
 
 		//Get where this object will be created
 		Vector3 newCreatePos;
-		newCreatePos = new Vector3(cityTransform.position.x - ((float)collumNum * CityScale.x), 0, cityTransform.position.z - ((float)rowNum * CityScale.x));
+		newCreatePos = new Vector3(cityTransform.position.x - (collumNum * CityScale.x), 0, cityTransform.position.z - (rowNum * CityScale.x));
 
 		//Create a random int
 		float gameObjectIndex = Random.Range(0, goPrefabList.Length - 1);
@@ -782,7 +782,7 @@ public class RandomCityGenerator : MonoBehaviour
 		}
 
 		//Generate a city block
-		GameObject newCityBlock = Instantiate(goPrefabList[actualGO], newCreatePos, newCreateRot) as GameObject;
+		GameObject newCityBlock = Instantiate(goPrefabList[actualGO], newCreatePos, newCreateRot);
 
 		//Set the new city blocks transfrom to the root transform
 		newCityBlock.transform.parent = cityTransform;
@@ -851,7 +851,7 @@ public class RandomCityGenerator : MonoBehaviour
 
 		//Get where this object will be created
 		Vector3 newCreatePos;
-		newCreatePos = new Vector3(cityTransform.position.x - ((float)collumNum * CityScale.x), 0, cityTransform.position.z - ((float)rowNum * CityScale.x));
+		newCreatePos = new Vector3(cityTransform.position.x - (collumNum * CityScale.x), 0, cityTransform.position.z - (rowNum * CityScale.x));
 
 		//Create a random int
 		float gameObjectIndex = Random.Range(0, goPrefabList.Length - 1);
@@ -868,7 +868,7 @@ public class RandomCityGenerator : MonoBehaviour
 		}
 
 		//Generate a city block
-		GameObject newCityBlock = Instantiate(goPrefabList[actualGO], newCreatePos, newCreateRot) as GameObject;
+		GameObject newCityBlock = Instantiate(goPrefabList[actualGO], newCreatePos, newCreateRot);
 
 		//Set the new city blocks transfrom to the root transform
 		newCityBlock.transform.parent = cityTransform;
