@@ -668,8 +668,7 @@ public class RandomCityGenerator : MonoBehaviour
 		newCreatePos = new Vector3(cityTransform.position.x - (collumNum * CityScale.x), 0, cityTransform.position.z - (rowNum * CityScale.x));
 
 		//Create a random int
-		float gameObjectIndex = Random.Range(0, goPrefabList.Length - 1);
-        int actualGO = (int)gameObjectIndex;
+		int actualGO = Random.Range(0, goPrefabList.Length - 1);
 
         if(actualGO == goPrefabList.Length - 2 && Random.Range(0,100) < 50)
         {
@@ -719,8 +718,7 @@ public class RandomCityGenerator : MonoBehaviour
 		newCreatePos = new Vector3(cityTransform.position.x - (collumNum * CityScale.x), 0, cityTransform.position.z - (rowNum * CityScale.x));
 
 		//Create a random int
-		float gameObjectIndex = Random.Range(0, goPrefabList.Length - 1);
-		int actualGO = (int)gameObjectIndex;
+		int actualGO = Random.Range(0, goPrefabList.Length - 1);
 
 		if(actualGO == goPrefabList.Length - 2 && Random.Range(0, 100) < 50)
 		{
@@ -768,8 +766,7 @@ public class RandomCityGenerator : MonoBehaviour
 		newCreatePos = new Vector3(cityTransform.position.x - (collumNum * CityScale.x), 0, cityTransform.position.z - (rowNum * CityScale.x));
 
 		//Create a random int
-		float gameObjectIndex = Random.Range(0, goPrefabList.Length - 1);
-		int actualGO = (int)gameObjectIndex;
+		int actualGO = Random.Range(0, goPrefabList.Length - 1);
 
 		if(actualGO == goPrefabList.Length - 2 && Random.Range(0, 100) < 50)
 		{
@@ -808,11 +805,9 @@ public class RandomCityGenerator : MonoBehaviour
         numberOfCityBlocksGenerated++;
 
         //Randomize the rotation of the city block
-        float gameObjectRotation = Random.Range(1, 5);
+        int actualRot = Random.Range(1, 5);
         float newRotValue = 0;
         float newFlipValue = 0;                         //Variable for if we want the platform flipped
-
-        int actualRot = (int)gameObjectRotation;
 
         if(actualRot == 1)
         {
@@ -854,8 +849,7 @@ public class RandomCityGenerator : MonoBehaviour
 		newCreatePos = new Vector3(cityTransform.position.x - (collumNum * CityScale.x), 0, cityTransform.position.z - (rowNum * CityScale.x));
 
 		//Create a random int
-		float gameObjectIndex = Random.Range(0, goPrefabList.Length - 1);
-		int actualGO = (int)gameObjectIndex;
+		int actualGO = Random.Range(0, goPrefabList.Length - 1);
 
 		if(actualGO == goPrefabList.Length - 2 && Random.Range(0, 100) < 50)
 		{
