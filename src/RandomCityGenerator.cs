@@ -756,7 +756,7 @@ public class RandomCityGenerator : MonoBehaviour
         numberOfVertStreetsGenerated++;
 
         //The rotation of the city block
-        Vector3 newRot = new Vector3(0, 00, 0);
+        Vector3 newRot = new Vector3(0, 0, 0);
 
         //Convert the newRot to a quaternion
         Quaternion newCreateRot = Quaternion.Euler(newRot);
